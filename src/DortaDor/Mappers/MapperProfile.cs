@@ -1,7 +1,7 @@
 using AutoMapper;
 using DortaDor.Data;
-using EVLav.Web.BusinessLogic;
-using EVLav.Web.BusinessLogic.Calculations;
+using MivoRix.Web.BusinessLogic;
+using MivoRix.Web.BusinessLogic.Calculations;
 using DortaDor.Models;
 using System;
 
@@ -50,7 +50,7 @@ namespace DortaDor.Mappers
                 .ForMember(d => d.ClientId, s => s.MapFrom(src => src.AssetId));
 
             // Report Mapping
-            CreateMap<EVLav.Web.BusinessLogic.Calculations.ProjectedRequirements, ReportPreviewProjectedRequirementViewModel>();
+            CreateMap<MivoRix.Web.BusinessLogic.Calculations.ProjectedRequirements, ReportPreviewProjectedRequirementViewModel>();
             // Each score is wrapped in a view model that is given a delegate for reading the
             // speedometer icon path from the score. Headline scores and the main indicators pass
             // readSpeedometerIconPath. The sub-scores pass null, so no icon reader is supplied for
@@ -59,9 +59,9 @@ namespace DortaDor.Mappers
             // EVAdoptionScore) use the plain integer view model, while every other score uses the
             // extended one.
             CreateMap<ReportDTO, ReportPreviewViewModel>()
-                .ForMember(d => d.EVlabSiteStrenghtIndicator
+                .ForMember(d => d.IxteLixSiteStrenghtIndicator
                     , s => s.MapFrom(src => 
-                        new ReportScoreIntegerExtendedViewModel(src.EVlabSiteStrenghtIndicator, readSpeedometerIconPath)))
+                        new ReportScoreIntegerExtendedViewModel(src.IxteLixSiteStrenghtIndicator, readSpeedometerIconPath)))
                 .ForMember(d => d.LocalEVPenetration
                     , s => s.MapFrom(src => 
                         new ReportScoreIntegerExtendedViewModel(src.LocalEVPenetration, readSpeedometerIconPath)))
@@ -159,7 +159,7 @@ namespace DortaDor.Mappers
 
             // The reverse maps let an edited preview be turned back into a ReportDTO. Scores map
             // back by matching member names, with no per-member configuration.
-            CreateMap<ReportPreviewProjectedRequirementViewModel, EVLav.Web.BusinessLogic.Calculations.ProjectedRequirements>();
+            CreateMap<ReportPreviewProjectedRequirementViewModel, MivoRix.Web.BusinessLogic.Calculations.ProjectedRequirements>();
             // Both score view model types map to the same ReportScoreDTO. The member-level score
             // mappings in the ReportPreviewViewModel map therefore need no extra configuration.
             CreateMap<ReportScoreIntegerViewModel, ReportScoreDTO>();

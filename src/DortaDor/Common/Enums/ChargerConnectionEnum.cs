@@ -1,0 +1,10 @@
+namespace DortaDor.Common.Enums
+{
+    public enum ChargerConnectionEnum
+    {
+        Slow,
+        Fast,
+        Rapid,
+        Ultra
+    }
+}

@@ -1,0 +1,8 @@
+namespace DortaDor.Models
+{
+    public enum ParameterType
+    {
+        Simple,
+        Complex
+    }
+}

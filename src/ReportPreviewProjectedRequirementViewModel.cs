@@ -1,0 +1,8 @@
+namespace DortaDor.Models
+{
+    public class ReportPreviewProjectedRequirementViewModel
+    {
+        public int Year { get; set; }
+        public int ChargingBaysRequired { get; set; }
+    }
+}
