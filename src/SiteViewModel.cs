@@ -24,9 +24,9 @@ namespace DortaDor.Models
         [Required]
         public int? NumParkingSpaces { get; set; }
         /// <summary>
-        /// Accepts 0 to 100 inclusive, as a percentage.
+        /// Accepts 0.01 to 100 inclusive, as a percentage.
         /// </summary>
-        [Required, Range(0d, 100d, ErrorMessage = "% of occupancy must be between 0.01 and 100.00")]
+        [Required, Range(0.01d, 100d, ErrorMessage = "% of occupancy must be between 0.01 and 100.00")]
         public decimal? ParkingOccupancy { get; set; }
         [Required]
         public int? ChargingBays { get; set; }

@@ -17,11 +17,11 @@ namespace DortaDor.Models
         }
 
         /// <summary>
-        /// Id is not copied from the group. If SysParams is null, Parameters becomes null and
-        /// replaces the empty default list.
+        /// If SysParams is null, Parameters becomes null and replaces the empty default list.
         /// </summary>
         public SysParamGroupViewModel(SysParamGroup group)
         {
+            this.Id = group.Id;
             this.Name = group.GroupName;
             this.Parameters = group.SysParams?.Select(parameter =>
             {
@@ -46,12 +46,12 @@ namespace DortaDor.Models
                 this.Name = parameter.ParamName;
                 this.Value = parameter.ParamValue;
                 // A complex parameter stores two small values packed as tens and units. For
-                // example, 37 gives 37 % 10 = 7 for ComplexValue2. Convert.ToInt32 rounds rather
-                // than truncates, so ComplexValue1 is 3.7 rounded, which is 4.
+                // example, 37 gives the tens digit 3 for ComplexValue1 and 37 % 10 = 7 for
+                // ComplexValue2.
                 this.Type = parameter.IsComplex ? ParameterType.Complex : ParameterType.Simple;
                 if (parameter.IsComplex)
                 {
-                    this.ComplexValue1 = Convert.ToInt32(parameter.ParamValue / 10);
+                    this.ComplexValue1 = Convert.ToInt32(Math.Truncate(parameter.ParamValue / 10));
                     this.ComplexValue2 = Convert.ToInt32(parameter.ParamValue % 10);
                 }
 

@@ -82,8 +82,7 @@ namespace DortaDor.Tests
             Assert.Equal("Few chargers nearby.", report.LocalNetworkReliance.Text);
             Assert.Equal(2, report.ForecastProjectedRequirements.Count);
             Assert.Equal("Map.png", report.Map.Image);
-            foreach (var chart in typeof(ReportDTO).GetProperties().Where(property => property.PropertyType == typeof(ReportVisualDTO)
-                && property.Name != nameof(ReportDTO.ShareOfHouseholdsWithDedicatedParkingSpace)))
+            foreach (var chart in typeof(ReportDTO).GetProperties().Where(property => property.PropertyType == typeof(ReportVisualDTO)))
             {
                 var visual = (ReportVisualDTO)chart.GetValue(report);
                 Assert.Equal("VP-2026-014", visual.ProjectRef);

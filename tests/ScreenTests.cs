@@ -62,6 +62,8 @@ namespace DortaDor.Tests
             model.DriveTime = 15;
             model.ParkingOccupancy = 120;
             Assert.Equal(new[] { "ParkingOccupancy" }, Caller.InvalidMembers(model));
+            model.ParkingOccupancy = 0;
+            Assert.Equal(new[] { "ParkingOccupancy" }, Caller.InvalidMembers(model));
         }
 
         [Fact]

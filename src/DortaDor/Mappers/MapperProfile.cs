@@ -167,11 +167,9 @@ namespace DortaDor.Mappers
             // type is configured separately.
             CreateMap<ReportScoreIntegerExtendedViewModel, ReportScoreDTO>();
             // Mapping back to the business object, each chart and indicator is rebuilt through
-            // ReportVisualDTOBuilder.BuildDTO with the report's ProjectRef and a name. Most names
+            // ReportVisualDTOBuilder.BuildDTO with the report's ProjectRef and a name. The names
             // come from nameof, so renaming a view model property also changes the name passed to
-            // BuildDTO. The household parking indicator is passed a fixed string instead, so it
-            // does not follow renames of that property; keep that string as it is unless the code
-            // that reads it changes too.
+            // BuildDTO.
             CreateMap<ReportPreviewViewModel, ReportDTO>()
                 .ForMember(d => d.EVsByEnergySourceInLocalMarket
                     , s => s.MapFrom(src => ReportVisualDTOBuilder.BuildDTO(src.ProjectRef, nameof(src.EVsByEnergySourceInLocalMarket), src.EVsByEnergySourceInLocalMarket)))
@@ -188,7 +186,7 @@ namespace DortaDor.Mappers
                 .ForMember(d => d.ShareOfWorkersDrivingToWork 
                     , s => s.MapFrom(src => ReportVisualDTOBuilder.BuildDTO(src.ProjectRef, nameof(src.ShareOfWorkersDrivingToWork), src.ShareOfWorkersDrivingToWork)))
                 .ForMember(d => d.ShareOfHouseholdsWithDedicatedParkingSpace 
-                    , s => s.MapFrom(src => ReportVisualDTOBuilder.BuildDTO(src.ProjectRef, "ShareOfActivePeopleWithHigherEducation", src.ShareOfHouseholdsWithDedicatedParkingSpace)))
+                    , s => s.MapFrom(src => ReportVisualDTOBuilder.BuildDTO(src.ProjectRef, nameof(src.ShareOfHouseholdsWithDedicatedParkingSpace), src.ShareOfHouseholdsWithDedicatedParkingSpace)))
                 .ForMember(d => d.AverageNetIncomeAfterHousingCosts 
                     , s => s.MapFrom(src => ReportVisualDTOBuilder.BuildDTO(src.ProjectRef, nameof(src.AverageNetIncomeAfterHousingCosts), src.AverageNetIncomeAfterHousingCosts)))
                 .ForMember(d => d.FutureEVChargingBayRequirements 
