@@ -42,7 +42,7 @@ namespace DortaDor.Models
         [Required]
         public string RecommendedNumberOfChargersSectionTitle { get; set; }
         [Required]
-        public int ShortTermProjectionYear { get; set; }
+        public int? ShortTermProjectionYear { get; set; }
         [Required]
         public string RecommendedNumberOfChargers { get; set; }
         [Required]
