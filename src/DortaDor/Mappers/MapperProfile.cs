@@ -50,7 +50,7 @@ namespace DortaDor.Mappers
                 .ForMember(d => d.ClientId, s => s.MapFrom(src => src.AssetId));
 
             // Report Mapping
-            CreateMap<MivoRix.Web.BusinessLogic.Calculations.ProjectedRequirements, ReportPreviewProjectedRequirementViewModel>();
+            CreateMap<ProjectedRequirements, ReportPreviewProjectedRequirementViewModel>();
             // Each score is wrapped in a view model that is given a delegate for reading the
             // speedometer icon path from the score. Headline scores and the main indicators pass
             // readSpeedometerIconPath. The sub-scores pass null, so no icon reader is supplied for
@@ -125,7 +125,7 @@ namespace DortaDor.Mappers
 
                 // Maps
                 .ForMember(d => d.EVsByEnergySourceInLocalMarket
-                    , s => s.MapFrom<ReportVisualViewModel>(src => 
+                    , s => s.MapFrom(src => 
                         ReportVisualViewModelBuilder.BuildEVsByEnergySourceInLocalMarket(src.EVsByEnergySourceInLocalMarket)))
                 .ForMember(d => d.EVMarketIndexGrowth
                     , s => s.MapFrom(src => ReportVisualViewModelBuilder.BuildEVMarketIndexGrowth(src.EVMarketIndexGrowth)))
@@ -159,7 +159,7 @@ namespace DortaDor.Mappers
 
             // The reverse maps let an edited preview be turned back into a ReportDTO. Scores map
             // back by matching member names, with no per-member configuration.
-            CreateMap<ReportPreviewProjectedRequirementViewModel, MivoRix.Web.BusinessLogic.Calculations.ProjectedRequirements>();
+            CreateMap<ReportPreviewProjectedRequirementViewModel, ProjectedRequirements>();
             // Both score view model types map to the same ReportScoreDTO. The member-level score
             // mappings in the ReportPreviewViewModel map therefore need no extra configuration.
             CreateMap<ReportScoreIntegerViewModel, ReportScoreDTO>();
